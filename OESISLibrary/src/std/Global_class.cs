@@ -20,8 +20,6 @@ namespace std
     [DebugInfoInPDB]
     internal struct NativeCopier
     {
-        // Methods
-
         [SpecialName]
         public static unsafe void CopyFrom(NativeCopier* h, NativeCopier* s)
         {
@@ -35,8 +33,6 @@ namespace std
     [MiscellaneousBits(64)]
     internal struct NativeMover
     {
-        // Methods
-
         [SpecialName]
         public static unsafe void MoveFrom(NativeMover* h, NativeMover* s)
         {
@@ -54,7 +50,6 @@ namespace OESISLibrary
     /// </summary>
     public enum MethodTypeWrapper
     {
-        // Fields
         BACKUPCLIENT_GETBACKUPDESTINATION = 1,
         BACKUPCLIENT_GETLASTBACKUPINFO = 2,
         /// <summary>
@@ -190,7 +185,6 @@ namespace OESISLibrary
     /// </summary>
     public enum appTypeWrapper
     {
-        // Fields
         APPID_FF_Type = 0xee48,
         APPID_DEEPNET_Type = 0x11d28,
         APPID_IE_Type = 0xea60,
@@ -230,7 +224,6 @@ namespace OESISLibrary
     /// </summary>
     public enum typeParamTypeWrapper
     {
-        // Fields
         PT_RAW = 0,
         PT_PRODUCT_ID = 1,
         PT_BOOL = 2,
