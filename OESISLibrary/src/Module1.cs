@@ -11,12 +11,12 @@ internal static class Module1
         return (OESIS.Framework.Setup());
     }
 
-    public static unsafe void aam(std.NativeCopier* h, std.NativeCopier* s)
+    public static unsafe void CopyFrom(std.NativeCopier* h, std.NativeCopier* s)
     {
         *h = *s;
     }
 
-    public static unsafe void aan(std.NativeMover* h, std.NativeMover* s)
+    public static unsafe void MoveFrom(std.NativeMover* h, std.NativeMover* s)
     {
         *h = *s;
     }

@@ -24,7 +24,7 @@ namespace std
         public static unsafe void CopyFrom(NativeCopier* h, NativeCopier* s)
         {
             // Both pointers pass through unchanged and in the same order.
-            Module1.aam(h, s);
+            Module1.CopyFrom(h, s);
         }
     }
 
@@ -37,7 +37,7 @@ namespace std
         public static unsafe void MoveFrom(NativeMover* h, NativeMover* s)
         {
             // Both pointers pass through unchanged and in the same order.
-            Module1.aan(h, s);
+            Module1.MoveFrom(h, s);
         }
     }
 }
