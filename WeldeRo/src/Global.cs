@@ -71,14 +71,10 @@ namespace WeldeRo
             string pullDetailInfo = "";
             int pullProductID = 0;
             string pullProductName = null;
-            int bSuccess = 0;
             string Search = "Microsoft Windows Update Agent";
-            // A nonzero return means the lookup failed; bSuccess then stays 0 and no detection is
-            // attempted.
+            // A nonzero return means the lookup failed, and then no detection is attempted.
             if (m_PatchAnalyzer.OESIS_GetProductIDByName(Search, ref pullProductID,
-                      ref pullProductName) == 0)
-                bSuccess = pullProductID;
-            if (bSuccess != 0)
+                      ref pullProductName) == 0 && pullProductID != 0)
             {
                 if (m_PatchAnalyzer.OESIS_DetectPatches(pullProductID, nCategory, nStsMethod,
                     0, ref pullDetailInfo, ref pullLastScanTime, ref pullUpdateNeeded,
@@ -103,12 +99,9 @@ namespace WeldeRo
             string pullDetailInformation = "";
             int pullProductID = 0;
             string pullProductName = null;
-            int bSuccess = 0;
             string Search = "Microsoft Windows Update Agent";
             if (m_PatchAnalyzer.OESIS_GetProductIDByName(Search, ref pullProductID,
-                                 ref pullProductName) == 0)
-                bSuccess = pullProductID;
-            if (bSuccess != 0)
+                                 ref pullProductName) == 0 && pullProductID != 0)
             {
                 if (flag == SetMicrosoftUpdateServer)
                 {
@@ -184,14 +177,11 @@ namespace WeldeRo
             string pullStatusInformation = "";
             int pullProductID = 0;
             string pullProductName = null;
-            int bSuccess = 0;
             // Uses a different product name from the patch queries, so it can resolve to a
             // different product ID.
             string Search = "Microsoft Windows AutomaticUpdate";
             if (m_PatchAnalyzer.OESIS_GetProductIDByName(Search, ref pullProductID,
-                  ref pullProductName) == 0)
-                bSuccess = pullProductID;
-            if (bSuccess != 0)
+                  ref pullProductName) == 0 && pullProductID != 0)
             {
                 if (m_PatchAnalyzer.OESIS_GetStatus(pullProductID, nCategory, 4,
                     0, ref pullStatusInformation, ref pullLastScanTime, ref pullUpdateNeeded,
@@ -213,12 +203,9 @@ namespace WeldeRo
             string pullUpdateStatus = "";
             int pullProductID = 0;
             string pullProductName = null;
-            int bSuccess = 0;
             string Search = "Microsoft Windows AutomaticUpdate";
             if (m_PatchAnalyzer.OESIS_GetProductIDByName(Search, ref pullProductID,
-                  ref pullProductName) == 0)
-                bSuccess = pullProductID;
-            if (bSuccess != 0)
+                  ref pullProductName) == 0 && pullProductID != 0)
             {
                 m_PatchAnalyzer.OESIS_SetState(pullProductID, nCategory, 5,
                     nState, ref pullUpdateStatus, ref pullProductName);
