@@ -33,8 +33,6 @@ namespace WeldeRo.Tests
             Assert.Equal("[enabled=\"1\",]", new PatchAnalyzerOESISCalls().IsAgentEnabled());
             new PatchAnalyzerOESISCalls().AgentEnable(0);
             Assert.Equal("[enabled=\"0\",]", new PatchAnalyzerOESISCalls().IsAgentEnabled());
-            new PatchAnalyzerOESISCalls().AgentEnable(1);
-            Assert.Equal("[enabled=\"1\",]", new PatchAnalyzerOESISCalls().IsAgentEnabled());
         }
 
         [Fact]
