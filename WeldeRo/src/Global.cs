@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using OESISLibrary;
 
 namespace WeldeRo
 {
@@ -51,12 +52,12 @@ namespace WeldeRo
 
         public string GetInstalledPatches()
         {
-            return InvokeMethod(12);
+            return InvokeMethod((int)MethodTypeWrapper.PATCHMANAGEMENTAGENT_DETECTINSTALLEDPATCHES);
         }
 
         public string GetMissingPatches()
         {
-            return InvokeMethod(8);
+            return InvokeMethod((int)MethodTypeWrapper.PATCHMANAGEMENTAGENT_DETECTMISSINGPATCHES);
         }
 
         /// <summary>
@@ -65,7 +66,7 @@ namespace WeldeRo
         /// </summary>
         private string InvokeMethod(int nStsMethod)
         {
-            int nCategory = 12;
+            int nCategory = (int)appTypeWrapper.PATCHMANAGEMENTAGENT;
             long pullLastScanTime = 0;
             int pullUpdateNeeded = 0;
             string pullDetailInfo = "";
@@ -92,8 +93,8 @@ namespace WeldeRo
         /// </summary>
         public int SetUpdateServer(int flag)
         {
-            int nCategory = 12;
-            int nStatusMethod = 7;
+            int nCategory = (int)appTypeWrapper.PATCHMANAGEMENTAGENT;
+            int nStatusMethod = (int)MethodTypeWrapper.PATCHMANAGEMENTAGENT_SETUPDATESERVER;
             int pullUpdateStatus = 0;
             long pullLastScanTime = 0;
             string pullDetailInformation = "";
@@ -130,7 +131,7 @@ namespace WeldeRo
             // The return code is ignored, so a failed switch still goes on to read and compare
             // names.
             SetUpdateServer(SetMicrosoftUpdateServer);
-            m_MicrosoftServerName = InvokeMethod(6);
+            m_MicrosoftServerName = InvokeMethod((int)MethodTypeWrapper.PATCHMANAGEMENTAGENT_GETUPDATESERVER);
 
             // Takes the value of the first "[key=value," pair. For example, a reply beginning
             // [server="x", yields " x " because quotes are replaced with spaces rather than
@@ -143,7 +144,7 @@ namespace WeldeRo
             }
 
             SetUpdateServer(SetDefaultUpdateServer);
-            m_InternalServerName = InvokeMethod(6);
+            m_InternalServerName = InvokeMethod((int)MethodTypeWrapper.PATCHMANAGEMENTAGENT_GETUPDATESERVER);
 
             matchCollection = System.Text.RegularExpressions.Regex.Matches(m_InternalServerName, "\\[(?<key>.+?)=(?<value>.+?)\\,");
             if (matchCollection.Count != 0)
@@ -171,7 +172,7 @@ namespace WeldeRo
         public string IsAgentEnabled()
         {
             string pullDetailInformation = "";
-            int nCategory = 12;
+            int nCategory = (int)appTypeWrapper.PATCHMANAGEMENTAGENT;
             long pullLastScanTime = 0;
             int pullUpdateNeeded = 0;
             string pullStatusInformation = "";
@@ -183,7 +184,7 @@ namespace WeldeRo
             if (m_PatchAnalyzer.OESIS_GetProductIDByName(Search, ref pullProductID,
                   ref pullProductName) == 0 && pullProductID != 0)
             {
-                if (m_PatchAnalyzer.OESIS_GetStatus(pullProductID, nCategory, 4,
+                if (m_PatchAnalyzer.OESIS_GetStatus(pullProductID, nCategory, (int)MethodTypeWrapper.PATCHMANAGEMENTAGENT_ISAGENTENABLED,
                     0, ref pullStatusInformation, ref pullLastScanTime, ref pullUpdateNeeded,
                     ref pullProductName) == 0)
                 {
@@ -199,7 +200,7 @@ namespace WeldeRo
         /// </summary>
         public void AgentEnable(int nState)
         {
-            int nCategory = 12;
+            int nCategory = (int)appTypeWrapper.PATCHMANAGEMENTAGENT;
             string pullUpdateStatus = "";
             int pullProductID = 0;
             string pullProductName = null;
@@ -207,7 +208,7 @@ namespace WeldeRo
             if (m_PatchAnalyzer.OESIS_GetProductIDByName(Search, ref pullProductID,
                   ref pullProductName) == 0 && pullProductID != 0)
             {
-                m_PatchAnalyzer.OESIS_SetState(pullProductID, nCategory, 5,
+                m_PatchAnalyzer.OESIS_SetState(pullProductID, nCategory, (int)MethodTypeWrapper.PATCHMANAGEMENTAGENT_ENABLEAGENT,
                     nState, ref pullUpdateStatus, ref pullProductName);
             }
         }
